@@ -7,8 +7,8 @@ namespace HotFix
         /// <summary>
         /// ID is read-only, and the parameterless constructor leaves it at 0.
         /// </summary>
-        private int mid;
-        public int ID { get { return mid; } }
+        private int m_ID;
+        public int ID { get { return m_ID; } }
 
         public TestClass()
         {
@@ -17,7 +17,7 @@ namespace HotFix
 
         public TestClass(int id)
         {
-            mid = id;
+            m_ID = id;
         }
 
         public static void StaticFuncTest()
